@@ -28,8 +28,9 @@ public static class CCreateObject
 
     public static void ObjectTransform_Z(ulong id, double angle)
     {
+        double cos = Math.Cos(angle), sin = Math.Sin(angle);
         foreach (ref Point p in Drawing.Plines[id].Points.AsSpan())
-            (p.x, p.y) = (p.x * Math.Cos(angle) - p.y * Math.Sin(angle), p.x * Math.Sin(angle) + p.y * Math.Cos(angle));
+            (p.x, p.y) = (p.x * cos - p.y * sin, p.x * sin + p.y * cos);
     }
 
     public static void ObjectMove(ulong id, Point from, Point to)
