@@ -36,12 +36,12 @@ namespace DrawMethod_FBDQz
             double x = d["x"];
             double y = d["y"];
             double z = d["z"];
-            double arc1 = d["北偏角"];
+            double northAngle = d["北偏角"];
             // Only the right deflection is converted from degrees; the north angle is added as it
             // stands, already in radians.
-            double ac = d["右偏角"] * Math.PI / 180;
+            double rightAngle = d["右偏角"] * Math.PI / 180;
 
-            double alpha = arc1 + ac - Math.PI / 2;
+            double alpha = northAngle + rightAngle - Math.PI / 2;
             Point[] points = new Point[]
              {
                     new Point(D1,0,1.5-h0),     //1墩台点
